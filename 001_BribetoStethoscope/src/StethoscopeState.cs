@@ -5,6 +5,7 @@ namespace Bribeto.Stethoscope {
 	public enum StethoscopeState {
 		Idle,
 		Recording,
-		Playback
+		Playback,
+		Listening
 	}
 }

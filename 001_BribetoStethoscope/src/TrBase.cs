@@ -60,7 +60,7 @@ namespace Bribeto.Stethoscope {
 		public override void EndPlayback() {
 			if (State == StethoscopeState.Playback) {
 				CancelPlaying = true;
-				OnStateChanged(StethoscopeState.Idle);
+				OnStateChanged(StethoscopeState.Listening);
 				Close();
 			}
 		}
