@@ -42,17 +42,21 @@ namespace System.Management {
 	}
 
 	public class ManagementObject : IDisposable {
-		private readonly IDictionary<string, string> _properties;
+		private IDictionary<string, string> _properties;
 
 		internal ManagementObject(IDictionary<string, string> properties) {
 			_properties = properties;
 		}
 
 		/// <summary>
-		/// A property that the instance does not have is an error, as in WMI.
+		/// A property that the instance does not have is an error, as in WMI; a disposed instance has
+		/// released its properties.
 		/// </summary>
 		public object this[string propertyName] {
 			get {
+				if (_properties == null) {
+					throw new ObjectDisposedException("ManagementObject");
+				}
 				string value;
 				if (!_properties.TryGetValue(propertyName, out value)) {
 					throw new ManagementException("Not found");
@@ -62,6 +66,7 @@ namespace System.Management {
 		}
 
 		public void Dispose() {
+			_properties = null;
 		}
 	}
 
