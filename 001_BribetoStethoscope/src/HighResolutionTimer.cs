@@ -35,6 +35,7 @@ namespace Bribeto.Stethoscope {
 		}
 
 		public long Start() {
+			stopTime = 0;
 			QueryPerformanceCounter(out startTime);
 
 			return startTime;

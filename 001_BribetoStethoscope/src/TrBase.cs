@@ -35,7 +35,7 @@ namespace Bribeto.Stethoscope {
 
 		/// <summary>
 		/// Incoming bytes mean the device is transmitting, so playback is refused in that case; an
-		/// empty or unreadable stream returns silently after opening the port.
+		/// empty or unreadable stream returns silently after opening and closing the port.
 		/// </summary>
 		public override void BeginPlayback(Stream stream, long startPosition) {
 			if (!Open()) {
@@ -44,10 +44,12 @@ namespace Bribeto.Stethoscope {
 
 			// Nothing to play...
 			if (stream == null || stream.Length == 0 || !stream.CanRead) {
+				Close();
 				return;
 			}
 
 			if (FlushAndCheckForData()) {
+				Close();
 				throw new PlaybackException("Unable to playback stethoscope data when its in transmit mode.  Please unplug the chest piece and try again.");
 			}
 
@@ -141,6 +143,7 @@ namespace Bribeto.Stethoscope {
 
 			// if there was no data, then notify the user.
 			if (!FlushAndCheckForData()) {
+				Close();
 				throw new RecordException("Unable to record data from stetoscope when its in receive mode. Please plugin the chest piece and try again.");
 			}
 
