@@ -22,8 +22,8 @@ namespace Bribeto.Stethoscope.DesktopViewer
         }
 
         /// <summary>
-        /// Writes the details to a fixed log file, shows a message, then ends the process with exit
-        /// code 1.
+        /// Writes the details to a log file in the temp folder, shows a message, then ends the
+        /// process with exit code 1.
         /// </summary>
         private void UnhandledExceptionHandler( object sender, UnhandledExceptionEventArgs e )
         {
@@ -33,7 +33,7 @@ namespace Bribeto.Stethoscope.DesktopViewer
             errorMessage.AppendFormat( "Source: {0}\r\n", exception.Source );
             errorMessage.AppendFormat( "Inner exception: {0}\r\n", exception.InnerException );
             errorMessage.AppendFormat( "Full Error: {0}\r\n", exception.ToString() );            
-            File.WriteAllText( @"c:\temp\StethoscopeError.log", errorMessage.ToString() );
+            File.WriteAllText( Path.Combine( Path.GetTempPath(), "StethoscopeError.log" ), errorMessage.ToString() );
             ShowErrorMessage( i18n.UnhandledException );
             Environment.Exit( 1 );
         }
@@ -175,9 +175,10 @@ namespace Bribeto.Stethoscope.DesktopViewer
                     // failed open leaves no recording loaded.
                     StopPlayback();
                     _blob = null;
-                    Stream fs = File.Open( file, FileMode.Open, FileAccess.Read, FileShare.Read );
-                    _blob = SerializationHelper.XmlDeserialize<StethoscopeBlob>( fs );
-                    fs.Close();
+                    using ( Stream fs = File.Open( file, FileMode.Open, FileAccess.Read, FileShare.Read ) )
+                    {
+                        _blob = SerializationHelper.XmlDeserialize<StethoscopeBlob>( fs );
+                    }
                 }
                 catch 
                 {
@@ -215,14 +216,15 @@ namespace Bribeto.Stethoscope.DesktopViewer
             date.Text = info.Recording.Date.ToShortDateString() + " " + info.Recording.Date.ToShortTimeString();
             try
             {
-                // A length that does not parse leaves the previous text in place. Only minutes,
-                // seconds and milliseconds are shown, so hours are dropped: "01:02:03.5" shows 2
-                // min 3 s 500 ms.
+                // A length that does not parse shows nothing. Only minutes, seconds and
+                // milliseconds are shown, so hours are dropped: "01:02:03.5" shows 2 min 3 s
+                // 500 ms.
                 var timespan = TimeSpan.Parse( info.Recording.Length );
                 length.Text = String.Format( i18n.LengthFormat, timespan.Minutes, timespan.Seconds, timespan.Milliseconds );
             }
             catch ( Exception )
             {
+                length.Text = string.Empty;
             }
             int timeIntervalInSeconds;
             // A numeric interval is looked up as a resource named "Sec" plus the raw text, e.g.
@@ -389,16 +391,18 @@ namespace Bribeto.Stethoscope.DesktopViewer
         {
             Trace.WriteLine( "ConfigureStethoscope" );
 
-            var configure = new Configure();
-            // Only a confirmed dialog replaces the device; cancelling keeps the old one, which may
-            // still be null.
-            if ( DialogResult.OK == configure.ShowDialog() )
+            using ( var configure = new Configure() )
             {
-                _stethoscope = CreateStethoscope();
-            }
-            else
-            {
-                Trace.WriteLine( "The user choose to cancel the configuration.  I hope they know what they are doing..." );
+                // Only a confirmed dialog replaces the device; cancelling keeps the old one, which may
+                // still be null.
+                if ( DialogResult.OK == configure.ShowDialog() )
+                {
+                    _stethoscope = CreateStethoscope();
+                }
+                else
+                {
+                    Trace.WriteLine( "The user choose to cancel the configuration.  I hope they know what they are doing..." );
+                }
             }
         }
 
