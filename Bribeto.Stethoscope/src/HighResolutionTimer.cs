@@ -56,11 +56,11 @@ namespace Bribeto.Stethoscope {
 				double timespan;
 
 				if (stopTime != 0) {
-					timespan = (double)(stopTime - startTime) / (double)freq;
+					timespan = (double)(stopTime - startTime) / freq;
 				} else {
 					long temp;
 					QueryPerformanceCounter(out temp);
-					timespan = (double)(temp - startTime) / (double)freq;
+					timespan = (double)(temp - startTime) / freq;
 				}
 
 				int seconds = (int)Math.Floor(timespan);

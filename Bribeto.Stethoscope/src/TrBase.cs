@@ -53,8 +53,7 @@ namespace Bribeto.Stethoscope {
 				throw new PlaybackException("Unable to playback stethoscope data when its in transmit mode.  Please unplug the chest piece and try again.");
 			}
 
-			var threadStart = new ParameterizedThreadStart(DoPlaybackASync);
-			var thread = new Thread(threadStart);
+			var thread = new Thread(DoPlaybackAsync);
 			thread.Start(new ThreadDataContainer(stream, startPosition));
 			thread.Name = "ASync playback thread";
 		}
@@ -71,7 +70,7 @@ namespace Bribeto.Stethoscope {
 		/// A second playback thread returns at once while one is running; the lock on Buffer keeps
 		/// playback and recording from sharing the buffer.
 		/// </summary>
-		private void DoPlaybackASync(object container) {
+		private void DoPlaybackAsync(object container) {
 			if (_isPlaying) {
 				return;
 			}
